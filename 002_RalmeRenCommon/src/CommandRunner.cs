@@ -73,19 +73,19 @@ namespace RalmeRen.Common
                 _log.Info(string.Format(Resource.LogOperationCancelled, typeof(TInput).FullName), oce);
                 // A cancellation is reported with ErrorType.Unknown and a null message, so
                 // LastErrorMessage stays null and the run state can still read Canceled.
-                _resultService.Error(Api.Error.OperationCancelled, ErrorType.Unknown, null);
+                _resultService.Error(Api.Error.Cancel, ErrorType.Unknown, null);
             }
             catch (ArchiveProviderException ape)
             {
                 _log.Error(string.Format(Resource.LogCommandActionFailed, typeof(TInput).FullName), ape);
                 // Provider exceptions keep their own error code; any other exception below maps to
                 // Api.Error.Failure.
-                _resultService.Error(ape.Error, ErrorType.Serious, ape.Message);
+                _resultService.Error(ape.Error, ErrorType.Severe, ape.Message);
             }
             catch (Exception e)
             {
                 _log.Error(string.Format(Resource.LogCommandActionFailed, typeof(TInput).FullName), e);
-                _resultService.Error(Api.Error.Failure, ErrorType.Serious, e.Message);
+                _resultService.Error(Api.Error.Failure, ErrorType.Severe, e.Message);
             }
         }
     }

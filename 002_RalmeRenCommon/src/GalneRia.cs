@@ -88,7 +88,7 @@ namespace RalmeRen.Common
             {
                 if (_commandRunner == null)
                 {
-                    throw new ArchiveProviderException(Resource.NoTransactionException, Api.Error.NoTransactionInitialized);
+                    throw new ArchiveProviderException(Resource.NoTransactionException, Api.Error.NoTransaction);
                 }
 
                 action(_commandRunner);
@@ -101,7 +101,7 @@ namespace RalmeRen.Common
             {
                 if (_commandRunner == null)
                 {
-                    throw new ArchiveProviderException(Resource.NoTransactionException, Api.Error.NoTransactionInitialized);
+                    throw new ArchiveProviderException(Resource.NoTransactionException, Api.Error.NoTransaction);
                 }
 
                 return func(_commandRunner);

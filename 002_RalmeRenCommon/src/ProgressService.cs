@@ -23,7 +23,7 @@ namespace RalmeRen.Common
         private double _progress;
         private int _completed;
         private int _numberOfJobs;
-        private ErrorType _errorType = ErrorType.None;
+        private ErrorType _errorType = ErrorType.Success;
         private Api.Error _error;
         private ArraySegment<byte> _result;
         private readonly ILog _log;
@@ -64,12 +64,13 @@ namespace RalmeRen.Common
             lock (_lock)
             {
                 // Advances the job number but never past the last job, while completed keeps
-                // counting.
+                // counting. The finished job's progress is now in completed, so it restarts at 0.
                 if (_jobNumber + 1 <= _numberOfJobs)
                 {
                     _jobNumber += 1;
                 }
                 _completed += 1;
+                _progress = 0;
             }
         }
 
@@ -184,17 +185,17 @@ namespace RalmeRen.Common
             }
             if (hasResult)
             {
-                return Api.RunState.Done;
+                return Api.RunState.Finish;
             }
 
             switch (_controlToken.State)
             {
                 case ControlState.Run:
-                    return Api.RunState.Running;
+                    return Api.RunState.Run;
                 case ControlState.Pause:
-                    return Api.RunState.Paused;
+                    return Api.RunState.Pause;
                 case ControlState.Cancel:
-                    return Api.RunState.Canceled;
+                    return Api.RunState.Cancel;
                 default:
                     throw new NotSupportedException();
             }

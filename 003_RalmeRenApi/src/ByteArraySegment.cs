@@ -15,7 +15,7 @@ namespace RalmeRen.Api
         /// Decodes only Count bytes starting at Offset, so a segment over a larger buffer reads
         /// just its own slice.
         /// </summary>
-        public static string Utf8BytesToString(ArraySegment<byte> segment)
+        public static string Utf8BytesToString(this ArraySegment<byte> segment)
         {
             return _utf8.GetString(segment.Array, segment.Offset, segment.Count);
         }

@@ -8,7 +8,8 @@ namespace RalmeRen.Api
         Unknown,
         Cancel,
         Finish,
-        None
+        None,
+        Failed
     }
 
     public enum ActionType
@@ -48,7 +49,10 @@ namespace RalmeRen.Api
         NotInitialized,
         AccessDenied,
         SharingViolation,
-        SpectraRioBrokerJobFailed
+        SpectraRioBrokerJobFailed,
+        AlreadyOpened,
+        Failure,
+        Unknown
     }
 
     /// <summary>
@@ -60,6 +64,7 @@ namespace RalmeRen.Api
         Info,
         Warning,
         Severe,
-        Fatal
+        Fatal,
+        Unknown
     }
 }

@@ -10,10 +10,9 @@ namespace RalmeRen.Remove
         public override void Load()
         {
             Bind<ICommand<Model.RemoveAction<Unit>>>().To<RemoveCommand>().InSingletonScope();
-            Bind<IParser<Common.Model.VendorParameters<Unit>>>().To<VendorParametersParser<Unit>>().InSingletonScope();
             // Named by the action type so the runner for remove requests can be resolved by name;
             // unlike the other bindings it is not a singleton.
-            Bind<ICommandRunner>().To<CommandRunner<Model.RemoveAction<Unit>>>().Named(ActionType.REMOVE.ToString());
+            Bind<ICommandRunner>().To<CommandRunner<Model.RemoveAction<Unit>>>().Named(ActionType.Remove.ToString());
 
             Bind<IParser<Model.RemoveAction<Unit>>>().To<RemoveActionParser<Unit>>().InSingletonScope();
         }

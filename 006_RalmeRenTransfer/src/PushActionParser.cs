@@ -27,10 +27,10 @@ namespace RalmeRen.Transfer
       XElement partition = detElement.Element("Partition");
       return new PushAction<TPrivateData>(
         vendorParameters: _vendorParametersParser.Parse(detElement.ElementOrThrow("DETVendorParams")),
-        jobId: metadata.ElementOrThrow("ID").Value,
+        id: metadata.ElementOrThrow("ID").Value,
         name: metadata.ElementOrThrow("Name").Value,
-        sessionID: detElement.ElementOrThrow("SessionID").Value,
-        transferJobId: detElement.ElementOrThrow("JobID").Value,
+        sessionId: detElement.ElementOrThrow("SessionID").Value,
+        jobId: detElement.ElementOrThrow("JobID").Value,
         partition: partition == null ? null : partition.Value,
         files: detElement.ElementOrThrow("Filelist").Elements("File").Select(ParsePushFile).ToList());
     }

@@ -47,10 +47,10 @@ namespace RalmeRen.Transfer
         public Task<IEnumerable<ResponseFile>> Run(TAction action, ControlToken controlToken, IProgressService progressService)
         {
             // A token that is already cancelled stops the run before any broker job is created.
-            if (controlToken.State == ControlState.Canceled)
+            if (controlToken.State == ControlState.Cancel)
             {
                 _log.InfoFormat(Resource.LogCancelAvidJob, action.JobId);
-                throw new ArchiveProviderException(Resource.JobCancelledByUserException, Error.JobCancelled);
+                throw new ArchiveProviderException(string.Format(Resource.JobCancelledByUserException, action.JobId), Error.Cancel);
             }
             // Clears state left by an earlier run. This matters because instances are bound in
             // singleton scope.
@@ -81,7 +81,7 @@ namespace RalmeRen.Transfer
                         {
                             Thread.Sleep(500);
                         }
-                        throw new ArchiveProviderException(Resource.JobCancelledByUserException, Error.JobCancelled);
+                        throw new ArchiveProviderException(string.Format(Resource.JobCancelledByUserException, action.JobId), Error.Cancel);
                     }
                     Thread.Sleep(1000);
                 } while (backgroundWorker.IsBusy);
@@ -119,7 +119,7 @@ namespace RalmeRen.Transfer
             CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
             controlToken.Register(state =>
             {
-                if (state != ControlState.Running)
+                if (state != ControlState.Run)
                 {
                     lock (cancellationTokenSourceLock)
                     {
@@ -135,7 +135,7 @@ namespace RalmeRen.Transfer
                 lock (cancellationTokenSourceLock)
                 {
                     cancellationTokenSource = new CancellationTokenSource();
-                    if (controlToken.State != ControlState.Running)
+                    if (controlToken.State != ControlState.Run)
                     {
                         cancellationTokenSource.Cancel();
                     }
