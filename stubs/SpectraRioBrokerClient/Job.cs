@@ -32,6 +32,11 @@ namespace SpectraLogic.SpectraRioBrokerClient
 
         public Guid JobId { get; private set; }
 
+        private bool IsCanceled
+        {
+            get { lock (_lock) { return _status == JobStatusEnum.Canceled; } }
+        }
+
         public Job(IList<JobStep> steps)
         {
             JobId = Guid.NewGuid();
@@ -44,7 +49,7 @@ namespace SpectraLogic.SpectraRioBrokerClient
         /// </summary>
         public void Run()
         {
-            for (var i = 0; i < _steps.Count; i++)
+            for (var i = 0; i < _steps.Count && !IsCanceled; i++)
             {
                 var file = new JobFileStatus { Name = _steps[i].Name, Status = "Completed", StatusMessage = string.Empty };
                 try
