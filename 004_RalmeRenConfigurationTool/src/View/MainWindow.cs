@@ -8,7 +8,7 @@ using RalmeRen.Configuration.Common;
 using RalmeRen.Configuration.Common.Model;
 using RalmeRen.Configuration.Tool.Model;
 using RalmeRen.Configuration.Tool.Resources;
-using LorvaFen.SpectraRioBrokerClient.Exceptions;
+using SpectraLogic.SpectraRioBrokerClient.Exceptions;
 
 namespace RalmeRen.Configuration.Tool.View
 {
@@ -106,6 +106,7 @@ namespace RalmeRen.Configuration.Tool.View
             // change.
             button_Save.Enabled = false;
             button_Verify.Enabled = !label_MissingOrInvalidEndpointUrl.Visible &&
+                                    !label_MissingOrInvalidPort.Visible &&
                                     !label_MissingUsername.Visible &&
                                     !label_MissingPassword.Visible &&
                                     !label_MissingBrokerName.Visible &&
