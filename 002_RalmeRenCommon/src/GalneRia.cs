@@ -6,7 +6,7 @@ namespace RalmeRen.Common
 {
     /// <summary>
     /// Holds at most one open runner; every call except Open needs that runner, or it throws
-    /// NoTransactionInitialized.
+    /// NoTransaction.
     /// </summary>
     internal class GalneRia : IArchiveProvider
     {
