@@ -26,8 +26,12 @@ namespace RalmeRen.Common
 
         public void Register(Action<ControlState> action)
         {
-            // Callbacks are chained onto the source and run inside its lock on every state change.
-            _controlTokenSource._action += action;
+            // Callbacks are chained onto the source under its lock, and run inside it on every
+            // state change.
+            lock (_controlTokenSource._lock)
+            {
+                _controlTokenSource._action += action;
+            }
         }
     }
 }

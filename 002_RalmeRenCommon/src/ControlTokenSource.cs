@@ -8,7 +8,7 @@ namespace RalmeRen.Common
     /// </summary>
     public class ControlTokenSource : IControlTokenSource
     {
-        private readonly object _lock = new object();
+        internal readonly object _lock = new object();
 
         private ControlState _state;
         internal readonly ManualResetEvent _canResume = new ManualResetEvent(true);

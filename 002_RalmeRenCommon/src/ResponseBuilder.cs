@@ -72,13 +72,16 @@ namespace RalmeRen.Common
         }
 
         /// <summary>
-        /// This overload catches direct string arguments so the string becomes element text.
-        /// Through the params overload a null string would give an empty element.
+        /// This overload catches direct string arguments so the string becomes element text; a
+        /// null string gives an empty element.
         /// </summary>
         private static XElement Element(string tag, string value)
         {
             var element = new XElement(tag);
-            element.SetValue(value);
+            if (value != null)
+            {
+                element.SetValue(value);
+            }
             return element;
         }
     }

@@ -39,9 +39,8 @@ namespace RalmeRen.Transfer
 
     public IJob StartJob(ISpectraRioBrokerInterfaces spectraRioBrokerInterfaces, PullAction<Unit> action, IEnumerable<PullFile> files)
     {
-      // A file with no segments is restored whole; each segment of any file becomes its own
-      // partial restore. A file whose Segments is null throws here, even though response building
-      // tolerates null.
+      // A file with no segments, or with null Segments as response building also allows, is
+      // restored whole; each segment of any file becomes its own partial restore.
       var fileNamesForFullObjects = GetFileNamesForFullObjects(files);
       var fileNamesForPartialObjects = GetFileNamesForPartialObjects(files);
 
@@ -75,7 +74,7 @@ namespace RalmeRen.Transfer
     static Dictionary<string, string> GetFileNamesForFullObjects(IEnumerable<PullFile> files)
     {
       // ToDictionary throws on a duplicate file Id, so one action cannot list the same file twice.
-      return files.Where(file => !file.Segments.Any()).ToDictionary(file => file.Id, file => file.FileName);
+      return files.Where(file => file.Segments == null || !file.Segments.Any()).ToDictionary(file => file.Id, file => file.FileName);
     }
 
     /// <summary>
@@ -87,7 +86,7 @@ namespace RalmeRen.Transfer
       var segmentToFile = new Dictionary<Tuple<string, ByteRange>, string>();
 
       foreach (var file in files)
-        foreach (var segment in file.Segments)
+        foreach (var segment in file.Segments ?? new Segment[0])
         {
           segmentToFile.Add(
             Tuple.Create(segment.PartialFileName, new ByteRange(segment.StartOffset, segment.EndOffset - 1)),

@@ -28,6 +28,11 @@ namespace RalmeRen.Transfer
         private ISpectraRioBrokerJobUtils _spectraRioBrokerJobUtils;
         private readonly int POLLING_INTERVAL;
         private Exception _workerException;
+        /// <summary>
+        /// Set when Worker_RunWorkerCompleted has run. IsBusy turns false before that handler
+        /// runs, so Run waits on this before it reads _workerException.
+        /// </summary>
+        private readonly ManualResetEvent _workerCompleted = new ManualResetEvent(false);
         private readonly int RIO_MAX_JOB_FILE_SIZE = 1000;
         /// <summary>
         /// Static, so every instance and every generic closing shares one event. Setting it cuts
@@ -55,6 +60,7 @@ namespace RalmeRen.Transfer
             // Clears state left by an earlier run. This matters because instances are bound in
             // singleton scope.
             _workerException = null;
+            _workerCompleted.Reset();
             ManualResetEvent.Reset();
             var cancellationTokenFactory = BuildCancellationTokenFactory(controlToken);
             var cancellationToken = cancellationTokenFactory();
@@ -77,14 +83,14 @@ namespace RalmeRen.Transfer
                         ManualResetEvent.Set();
                         // Waits for the worker to stop before throwing, so no batch loop is still
                         // running after Run leaves.
-                        while (backgroundWorker.IsBusy)
+                        while (!_workerCompleted.WaitOne(0))
                         {
                             Thread.Sleep(500);
                         }
                         throw new ArchiveProviderException(string.Format(Resource.JobCancelledByUserException, action.JobId), Error.Cancel);
                     }
                     Thread.Sleep(1000);
-                } while (backgroundWorker.IsBusy);
+                } while (!_workerCompleted.WaitOne(0));
 
                 // Errors on the worker are recorded by Worker_RunWorkerCompleted and thrown here
                 // on the calling thread.
@@ -171,6 +177,7 @@ namespace RalmeRen.Transfer
             {
                 _log.Debug("Worker_RunWorkerCompleted");
             }
+            _workerCompleted.Set();
         }
 
         private string GetValidationErrorMessage(SpectraLogic.SpectraRioBrokerClient.Exceptions.ValidationException ex)

@@ -11,7 +11,9 @@ using ResponseFile = RalmeRen.Common.Model.ResponseFile;
 using ResponseSegment = RalmeRen.Common.Model.ResponseSegment;
 using RalmeRen.Configuration.Common;
 using RalmeRen.Configuration.Common.Model;
+using RalmeRen.Transfer;
 using RalmeRen.Transfer.Lang;
+using RalmeRen.Transfer.Model;
 using SpectraLogic.SpectraRioBrokerClient;
 using SpectraLogic.SpectraRioBrokerClient.Calls;
 using SpectraLogic.SpectraRioBrokerClient.Exceptions;
@@ -85,14 +87,15 @@ namespace RalmeRen.Tests
         }
 
         [Fact]
-        public void ResponseBuilderWritesSegmentsOnlyForFilesThatHaveThem()
+        public void ResponseBuilderWritesSegmentsOnlyForFilesThatHaveThemAndANullNameAsAnEmptyElement()
         {
             var builder = new ResponseBuilder(new XmlSerializer(Log));
 
             var xml = builder.Build(new[]
             {
                 new ResponseFile("1", "a.mxf", true, null),
-                new ResponseFile("2", "b.mxf", false, new[] { new ResponseSegment(0, 10, "b.part", true) })
+                new ResponseFile("2", "b.mxf", false, new[] { new ResponseSegment(0, 10, "b.part", true) }),
+                new ResponseFile("3", null, true, new[] { new ResponseSegment(0, 1, null, true) })
             }).Utf8BytesToString();
 
             var files = XDocument.Parse(xml).Root.Element("Filelist").Elements("File").ToList();
@@ -101,6 +104,8 @@ namespace RalmeRen.Tests
             Assert.Equal("0", files[1].Element("Status").Value);
             Assert.Equal("<Segment><StartOffset>0</StartOffset><EndOffset>10</EndOffset><PartialFilename>b.part</PartialFilename><Status>1</Status></Segment>",
                 files[1].Element("Segments").Element("Segment").ToString(SaveOptions.DisableFormatting));
+            Assert.Equal("<Filename />", files[2].Element("Filename").ToString());
+            Assert.Equal("<PartialFilename />", files[2].Descendants("PartialFilename").Single().ToString());
         }
 
         [Fact]
@@ -137,6 +142,23 @@ namespace RalmeRen.Tests
             }));
             Assert.Equal(2, calls);
             Assert.Throws<BrokerNotFoundException>(() => interfaces.Execute(() => interfaces.Client.GetBroker(new GetBrokerRequest("nope"))));
+        }
+
+        [Fact]
+        public void ReadJobStarterRestoresAFileWithNoSegmentListWhole()
+        {
+            var server = new BrokerServer("broker1");
+            server.PutObject("broker1", "obj-a", "whole");
+            var interfaces = new SpectraRioBrokerInterfaces(
+                new SpectraRioBrokerClientConnectionInfo("http://localhost", BrokerServer.Port, "", "archive", "secret"),
+                new SpectraRioBrokerClientArgumentsInfo("broker1", "tests", 1),
+                new SpectraRioBrokerClientBuilder("http://localhost", int.Parse(BrokerServer.Port)).Build());
+            var files = new[] { new PullFile("obj-a", Path.Combine(BrokerServer.Files, "a.mxf"), null) };
+
+            var job = new SpectraRioBrokerReadJobStarter(Log).StartJob(interfaces, new PullAction<Unit>(null, "m", "n", "1", "pull-4", false, files), files);
+
+            Assert.Equal(1, job.NumberOfFiles);
+            Assert.Equal(5, job.TotalSizeInBytes);
         }
 
         [Fact]

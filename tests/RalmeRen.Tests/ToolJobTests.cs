@@ -1,8 +1,12 @@
+using System.Collections.Generic;
 using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Ninject;
 using RalmeRen.Configuration.Common;
 using RalmeRen.Configuration.Tool.Model;
+using RalmeRen.Configuration.Tool.View;
 using SpectraLogic.SpectraRioBrokerClient.Exceptions;
 using Xunit;
 
@@ -38,6 +42,22 @@ namespace RalmeRen.Tests
             Assert.Equal("broker2", saved.Element("BrokerName").Value);
             Assert.Equal("30", saved.Element("PollingInterval").Value);
             Assert.Equal("secret", saved.Element("Password").Value);
+        }
+
+        [Fact]
+        public void ThePasswordBoxKeepsTheSpacesAsTheyAreTyped()
+        {
+            new BrokerServer("broker1");
+            // The window takes intervals from 5 seconds on.
+            new XmlFileUpdater(BrokerServer.ConfigPath).Update(new Dictionary<string, string> { { "PollingInterval", "5" } });
+            using (var window = new MainWindow(Resource()))
+            {
+                var password = (TextBox)typeof(MainWindow).GetField("textBox_Password", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+
+                password.Text = "pass ";
+
+                Assert.Equal("pass ", password.Text);
+            }
         }
 
         [Fact]

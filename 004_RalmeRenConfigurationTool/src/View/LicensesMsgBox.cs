@@ -17,9 +17,10 @@ namespace RalmeRen.Configuration.Tool.View
         /// </summary>
         public static void Show()
         {
-            var licensesTool = new LicensesMsgBox();
-
-            licensesTool.ShowDialog();
+            using (var licensesTool = new LicensesMsgBox())
+            {
+                licensesTool.ShowDialog();
+            }
         }
 
         private void tableLayoutPanel_Licenses_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
@@ -27,7 +28,7 @@ namespace RalmeRen.Configuration.Tool.View
             // Row 0 is the header row, so the whole cell gets the same CornflowerBlue as the
             // header labels.
             if (0 == e.Row)
-                e.Graphics.FillRectangle(new SolidBrush(Color.CornflowerBlue), e.CellBounds);
+                e.Graphics.FillRectangle(Brushes.CornflowerBlue, e.CellBounds);
         }
 
         private void linkLabel_log4net_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

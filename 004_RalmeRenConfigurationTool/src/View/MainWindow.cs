@@ -18,6 +18,12 @@ namespace RalmeRen.Configuration.Tool.View
         /// Written by the verify worker and read in its completion handler.
         /// </summary>
         private bool _isVerified;
+        /// <summary>
+        /// Both are read and written on the UI thread only: set while a verify worker runs, and
+        /// set by an edit made while it runs.
+        /// </summary>
+        private bool _isVerifying;
+        private bool _isEditedWhileVerifying;
         private string _invalidEndpointUrlMessage;
         private string _invalidProxyUrlMessage;
 
@@ -103,9 +109,12 @@ namespace RalmeRen.Configuration.Tool.View
         private void CanVerify()
         {
             // Any edit disables Save, so a save always follows a Verify made after the last
-            // change.
+            // change. An edit while Verify runs keeps Verify disabled and that run from enabling
+            // Save.
             button_Save.Enabled = false;
-            button_Verify.Enabled = !label_MissingOrInvalidEndpointUrl.Visible &&
+            _isEditedWhileVerifying = _isVerifying;
+            button_Verify.Enabled = !_isVerifying &&
+                                    !label_MissingOrInvalidEndpointUrl.Visible &&
                                     !label_MissingOrInvalidPort.Visible &&
                                     !label_MissingUsername.Visible &&
                                     !label_MissingPassword.Visible &&
@@ -119,6 +128,7 @@ namespace RalmeRen.Configuration.Tool.View
             // Both buttons stay disabled while the worker runs, so a second verify or save cannot
             // start on top of it.
             _isVerified = false;
+            _isVerifying = true;
             button_Verify.Enabled = false;
             button_Save.Enabled = false;
 
@@ -131,10 +141,16 @@ namespace RalmeRen.Configuration.Tool.View
 
         /// <summary>
         /// Runs on the UI thread because the worker was created there. Save is enabled only when
-        /// verification succeeded.
+        /// verification succeeded and nothing was edited while it ran.
         /// </summary>
         private void VerifyWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            _isVerifying = false;
+            if (_isEditedWhileVerifying)
+            {
+                CanVerify();
+                return;
+            }
             button_Verify.Enabled = true;
             if (!_isVerified)
                 return;
@@ -149,7 +165,7 @@ namespace RalmeRen.Configuration.Tool.View
         private void VerifyWorker_DoWork(object sender, DoWorkEventArgs args)
         {
             Logger.Log.Debug(Strings.VerifyingConnection);
-            UseWaitCursor = true;
+            Invoke((Action)(() => UseWaitCursor = true));
             try
             {
                 _SpectraRioBrokerClientVerifyConfiguration = new SpectraRioBrokerClientVerifyConfiguration(_SpectraRioBrokerClientConnectionInfo);
@@ -180,7 +196,7 @@ namespace RalmeRen.Configuration.Tool.View
                 CreateExceptionDialog();
             }
             // Reached on every path because all exceptions are caught above.
-            UseWaitCursor = false;
+            Invoke((Action)(() => UseWaitCursor = false));
         }
 
         private static void ShowErrorDialog(string messageBoxText, string caption)
@@ -243,7 +259,7 @@ namespace RalmeRen.Configuration.Tool.View
         private void SaveWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             Logger.Log.Debug(string.Format(Strings.SavingConfiguration, _SpectraRioBrokerClientConnectionInfo, _SpectraRioBrokerClientArgumentsInfo));
-            UseWaitCursor = true;
+            Invoke((Action)(() => UseWaitCursor = true));
             try
             {
                 // Saves the model objects the TextChanged handlers have been editing, so the
@@ -252,7 +268,7 @@ namespace RalmeRen.Configuration.Tool.View
             }
             finally
             {
-                UseWaitCursor = false;
+                Invoke((Action)(() => UseWaitCursor = false));
             }
         }
 
@@ -292,14 +308,18 @@ namespace RalmeRen.Configuration.Tool.View
             // These handlers are wired only to the two "Learn more" labels, so sender is always a
             // Label.
             var label = sender as Label;
-            label.Font = new Font(label.Font.Name, label.Font.SizeInPoints, FontStyle.Underline);
+            var font = label.Font;
+            label.Font = new Font(font.Name, font.SizeInPoints, FontStyle.Underline);
+            font.Dispose();
             this.Cursor = Cursors.Hand;
         }
 
         private void Label_MouseLeave(object sender, EventArgs e)
         {
             var label = sender as Label;
-            label.Font = new Font(label.Font.Name, label.Font.SizeInPoints, FontStyle.Regular);
+            var font = label.Font;
+            label.Font = new Font(font.Name, font.SizeInPoints, FontStyle.Regular);
+            font.Dispose();
             this.Cursor = Cursors.Default;
         }
 
@@ -398,8 +418,9 @@ namespace RalmeRen.Configuration.Tool.View
 
         private void TextBox_Password_TextChanged(object sender, EventArgs e)
         {
+            // The text box keeps what is typed, inner and trailing spaces too; only the stored
+            // value is trimmed.
             var textBox = sender as TextBox;
-            textBox.Text = textBox.Text.Trim();
             if (IsStringMissing(textBox.Text))
             {
                 Logger.Log.Error(ErrorStrings.MissingPassword);
@@ -411,7 +432,7 @@ namespace RalmeRen.Configuration.Tool.View
                 label_MissingPassword.Visible = false;
             }
 
-            _SpectraRioBrokerClientConnectionInfo.Password = textBox_Password.Text = textBox.Text;
+            _SpectraRioBrokerClientConnectionInfo.Password = textBox.Text.Trim();
             CanVerify();
         }
 
