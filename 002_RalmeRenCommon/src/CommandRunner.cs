@@ -72,7 +72,7 @@ namespace RalmeRen.Common
             {
                 _log.Info(string.Format(Resource.LogOperationCancelled, typeof(TInput).FullName), oce);
                 // A cancellation is reported with ErrorType.Unknown and a null message, so
-                // LastErrorMessage stays null and the run state can still read Canceled.
+                // LastErrorMessage stays null and the run state can still read Cancel.
                 _resultService.Error(Api.Error.Cancel, ErrorType.Unknown, null);
             }
             catch (ArchiveProviderException ape)

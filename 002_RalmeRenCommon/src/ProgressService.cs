@@ -178,7 +178,7 @@ namespace RalmeRen.Common
             }
 
             // An error message wins over a result, and both win over the control state. A cancel
-            // with a null message therefore reads as Canceled, not Failed.
+            // with a null message therefore reads as Cancel, not Failed.
             if (hasError)
             {
                 return Api.RunState.Failed;

@@ -115,7 +115,7 @@ namespace RalmeRen.Transfer
         }
 
         /// <summary>
-        /// Turns ControlToken state changes into a CancellationToken. Any state other than Running
+        /// Turns ControlToken state changes into a CancellationToken. Any state other than Run
         /// counts as cancel.
         /// </summary>
         private static Func<CancellationToken> BuildCancellationTokenFactory(ControlToken controlToken)
@@ -135,7 +135,7 @@ namespace RalmeRen.Transfer
             });
 
             // Each call swaps in a new source and cancels it at once if the state is no longer
-            // Running. The lock keeps that swap from racing the callback.
+            // Run. The lock keeps that swap from racing the callback.
             return () =>
             {
                 lock (cancellationTokenSourceLock)
