@@ -20,7 +20,7 @@ namespace RalmeRen.Common
             // The factory asks the kernel for an ICommandRunner named after actionType.ToString(),
             // so each action needs a runner binding with exactly that name.
             Bind<CommandRunnerFactory>().ToMethod(context => actionType => context.Kernel.Get<ICommandRunner>(actionType.ToString()));
-            Bind<IArchiveProvider>().To<GalneRia>();
+            Bind<IArchiveProvider>().To<ArchiveProvider>();
             // Not a singleton: each runner gets its own token source, so pausing one job leaves
             // others running.
             Bind<IControlTokenSource>().To<ControlTokenSource>();

@@ -8,14 +8,14 @@ namespace RalmeRen.Common
     /// Holds at most one open runner; every call except Open needs that runner, or it throws
     /// NoTransaction.
     /// </summary>
-    internal class GalneRia : IArchiveProvider
+    internal class ArchiveProvider : IArchiveProvider
     {
         private readonly CommandRunnerFactory _commandRunnerFactory;
         private readonly object _lock = new object();
         private readonly ILog _log;
         private ICommandRunner _commandRunner;
         
-        public GalneRia(ILog log, CommandRunnerFactory commandRunnerFactory)
+        public ArchiveProvider(ILog log, CommandRunnerFactory commandRunnerFactory)
         {
             _log = log;
             _commandRunnerFactory = commandRunnerFactory;
