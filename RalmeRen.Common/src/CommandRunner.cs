@@ -39,11 +39,11 @@ namespace RalmeRen.Common
         private static void BuildServices(ILog log, ControlToken controlToken, out IProgressService progressService,
             out IStatusService statusService, out IResultService resultService)
         {
-            var progressService1 = new ProgressService(log, controlToken);
+            var service = new ProgressService(log, controlToken);
 
-            progressService = progressService1;
-            statusService = progressService1;
-            resultService = progressService1;
+            progressService = service;
+            statusService = service;
+            resultService = service;
         }
 
         public IStatusService StatusService { get { return _statusService; } }

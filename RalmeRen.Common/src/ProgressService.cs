@@ -112,7 +112,7 @@ namespace RalmeRen.Common
             }
         }
 
-        private int CalcPrecentCompleted()
+        private int CalcPercentCompleted()
         {
             // Whole completed jobs plus the current job's fraction. Example: 4 jobs, 1 completed,
             // progress 0.5 gives 100 * 1.5 / 4 = 37.5, which rounds to 38. Zero jobs reports 0.
@@ -132,7 +132,7 @@ namespace RalmeRen.Common
                         TotalKBytesToXfer = _totalBytes / 1024,
                         KBytesXferred = 0,
                         NumFilesXfer = _filesTransferred,
-                        PercentXferComplete = CalcPrecentCompleted(),
+                        PercentXferComplete = CalcPercentCompleted(),
                         State = RunState()
                     };
 

@@ -43,7 +43,7 @@ namespace RalmeRen.Common
  
         public void Cancel()
         {
-            _log.Debug(($"Cancel SpectraRioBroker job {Job.JobId}"));
+            _log.Debug($"Cancel SpectraRioBroker job {Job.JobId}");
             _spectraRioBrokerInterfaces.Execute(() =>
             {
                 var cancel = new CancelRequest(Job.JobId);
