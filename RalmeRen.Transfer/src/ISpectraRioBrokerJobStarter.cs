@@ -10,7 +10,7 @@ namespace RalmeRen.Transfer
         /// <summary>
         /// Starts one broker job for a single batch of files taken from the action.
         /// </summary>
-        IJob StartJob(ISpectraRioBrokerInterfaces SpectraRioBrokerInterfaces, TAction action, IEnumerable<TFile> files);
+        IJob StartJob(ISpectraRioBrokerInterfaces spectraRioBrokerInterfaces, TAction action, IEnumerable<TFile> files);
         System.Type GetJobStarterType();
         IEnumerable<ResponseFile> GetResponseFiles(TAction action);
     }

@@ -34,7 +34,7 @@ namespace RalmeRen.Transfer
 
     public IEnumerable<ResponseFile> GetResponseFiles(PullAction<Unit> action)
     {
-      return action.Files.Select(FilesForPullFile).ToArray();
+      return action.Files.Select(ResponseFileForPullFile).ToArray();
     }
 
     public IJob StartJob(ISpectraRioBrokerInterfaces spectraRioBrokerInterfaces, PullAction<Unit> action, IEnumerable<PullFile> files)
@@ -59,7 +59,7 @@ namespace RalmeRen.Transfer
       return rioJob;
     }
 
-    static ResponseFile FilesForPullFile(PullFile file)
+    static ResponseFile ResponseFileForPullFile(PullFile file)
     {
       var id = file.Id;
       var name = file.FileName;
@@ -104,7 +104,7 @@ namespace RalmeRen.Transfer
 
     RestoreRequest CreateSpectraRioBrokerRestoreRequest(string brokerName, Dictionary<string, string> fileNamesForFullObjects, Dictionary<Tuple<string, ByteRange>, string> fileNamesForPartialObjects)
     {
-      var restoreFile = fileNamesForFullObjects
+      var restoreFiles = fileNamesForFullObjects
         .Select(f =>
         {
           return new RestoreFile(f.Key, f.Value.ToFileUri());
@@ -117,7 +117,7 @@ namespace RalmeRen.Transfer
         });
 
       // Whole files are listed before segments; autoEject is always set.
-      return new RestoreRequest(brokerName, restoreFile.Concat(restoreSegments), autoEject: true);
+      return new RestoreRequest(brokerName, restoreFiles.Concat(restoreSegments), autoEject: true);
     }
   }
 }

@@ -63,7 +63,7 @@ namespace RalmeRen.Transfer
 
     static ArchiveRequest BuildArchiveRequest(string brokerName, IEnumerable<PushFile> files)
     {
-      var restoreFiles = files
+      var archiveFiles = files
         .Select(f =>
                   {
                     // These keys and values must match what MetadataAccess builds for the same
@@ -79,7 +79,7 @@ namespace RalmeRen.Transfer
                     // The last argument is always false here.
                     return new ArchiveFile(f.Id, f.FileName.ToFileUri(), f.FileSize, metadata, false);
                   });
-      return new ArchiveRequest(brokerName, restoreFiles, autoEject: true);
+      return new ArchiveRequest(brokerName, archiveFiles, autoEject: true);
     }
   }
 }

@@ -38,7 +38,7 @@ namespace RalmeRen.Transfer
         /// Static, so every instance and every generic closing shares one event. Setting it cuts
         /// short the current poll wait, and Run resets it at the start of each run.
         /// </summary>
-        private static readonly ManualResetEvent ManualResetEvent = new ManualResetEvent(false);
+        private static readonly ManualResetEvent _cancelRequested = new ManualResetEvent(false);
 
         public TransferCommand(log4net.ILog log, ISpectraRioBrokerJobStarter<TAction, TFile> jobStarter, IResource<ISpectraRioBrokerInterfaces> resource)
         {
@@ -61,7 +61,7 @@ namespace RalmeRen.Transfer
             // singleton scope.
             _workerException = null;
             _workerCompleted.Reset();
-            ManualResetEvent.Reset();
+            _cancelRequested.Reset();
             var cancellationTokenFactory = BuildCancellationTokenFactory(controlToken);
             var cancellationToken = cancellationTokenFactory();
             _log.InfoFormat(Resource.LogCreateSpectraRioBrokerJobStart, action.JobId);
@@ -80,7 +80,7 @@ namespace RalmeRen.Transfer
                         // worker waiting out a poll interval so it sees the request before the
                         // next interval ends.
                         backgroundWorker.CancelAsync();
-                        ManualResetEvent.Set();
+                        _cancelRequested.Set();
                         // Waits for the worker to stop before throwing, so no batch loop is still
                         // running after Run leaves.
                         while (!_workerCompleted.WaitOne(0))
@@ -156,14 +156,14 @@ namespace RalmeRen.Transfer
             // only its message, and the original goes in as the inner exception.
             if (e.Error != null)
             {
-                if (e.Error is SpectraLogic.SpectraRioBrokerClient.Exceptions.ValidationException e1)
+                if (e.Error is SpectraLogic.SpectraRioBrokerClient.Exceptions.ValidationException validationException)
                 {
-                    var validationErrorMessage = GetValidationErrorMessage(e1);
+                    var validationErrorMessage = GetValidationErrorMessage(validationException);
                     _workerException = new ArchiveProviderException(validationErrorMessage ?? string.Empty, Error.Unknown, e.Error);
                 }
                 else
                 {
-                    _workerException = new ArchiveProviderException($"{e.Error.Message}", Error.Unknown, e.Error);
+                    _workerException = new ArchiveProviderException(e.Error.Message, Error.Unknown, e.Error);
                 }
             }
             else if (e.Cancelled)
@@ -183,7 +183,7 @@ namespace RalmeRen.Transfer
         private string GetValidationErrorMessage(SpectraLogic.SpectraRioBrokerClient.Exceptions.ValidationException ex)
         {
             var sb = new StringBuilder();
-            sb.AppendLine($"{ex.Message}");
+            sb.AppendLine(ex.Message);
             foreach (var validationError in ex.ValidationErrors)
             {
                 sb.AppendLine($"({validationError.FieldName}, {validationError.ErrorType}, {validationError.FieldName})");
@@ -236,7 +236,7 @@ namespace RalmeRen.Transfer
                         break;
                     }
                     // Waits POLLING_INTERVAL seconds, or less if the shared event is set.
-                    ManualResetEvent.WaitOne(TimeSpan.FromSeconds(POLLING_INTERVAL));
+                    _cancelRequested.WaitOne(TimeSpan.FromSeconds(POLLING_INTERVAL));
                 }
 
                 // Completed_With_Errors counts as a failure, the same as Failed.

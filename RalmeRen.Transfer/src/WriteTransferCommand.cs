@@ -25,9 +25,7 @@ namespace RalmeRen.Transfer
 
         public async Task<IEnumerable<ResponseFile>> Run(PushAction<Unit> action, ControlToken controlToken, IProgressService progressService)
         {
-            var files = await _mainCommand.Run(action, controlToken, progressService);
-
-            return files;
+            return await _mainCommand.Run(action, controlToken, progressService);
         }
     }
 }

@@ -7,13 +7,13 @@ namespace RalmeRen.Transfer.Lang
     {
         public static string ToFileUri(this string str)
         {
-            var PathCharsToBeEscaped = new Dictionary<string, string> {
+            var delimitersToBeEscaped = new Dictionary<string, string> {
                 { "<", "%3C" },
                 { ">", "%3E" },
                 { "#", "%23" },
                 { "\"", "%22" },
             };
-            var PathCharsToBeEscaped2 = new Dictionary<string, string> {
+            var unwiseCharsToBeEscaped = new Dictionary<string, string> {
                 { "{", "%7B" },
                 { "}", "%7D" },
                 { "|", "%7C" },
@@ -23,10 +23,10 @@ namespace RalmeRen.Transfer.Lang
                 { "]", "%5D" },
                 { "`", "%60" },
             };
-            var fedCharsToBeEscaped = PathCharsToBeEscaped.Union(PathCharsToBeEscaped2).ToDictionary(k => k.Key, v => v.Value);
+            var charsToBeEscaped = delimitersToBeEscaped.Union(unwiseCharsToBeEscaped).ToDictionary(k => k.Key, v => v.Value);
 
-            var fileUri = System.String.Format("{0}{1}", "file://", str.Replace("\\", "/").Replace("%", "%25").Replace(" ", "%20"));
-            foreach (KeyValuePair<string, string> kvp in fedCharsToBeEscaped)
+            var fileUri = string.Format("{0}{1}", "file://", str.Replace("\\", "/").Replace("%", "%25").Replace(" ", "%20"));
+            foreach (KeyValuePair<string, string> kvp in charsToBeEscaped)
             {
                 fileUri = fileUri.Replace(kvp.Key, kvp.Value);
             }
