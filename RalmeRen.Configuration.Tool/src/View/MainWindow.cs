@@ -27,9 +27,9 @@ namespace RalmeRen.Configuration.Tool.View
         private string _invalidEndpointUrlMessage;
         private string _invalidProxyUrlMessage;
 
-        private SpectraRioBrokerClientConnectionInfo _SpectraRioBrokerClientConnectionInfo;
-        private SpectraRioBrokerClientArgumentsInfo _SpectraRioBrokerClientArgumentsInfo;
-        private SpectraRioBrokerClientVerifyConfiguration _SpectraRioBrokerClientVerifyConfiguration;
+        private SpectraRioBrokerClientConnectionInfo _spectraRioBrokerClientConnectionInfo;
+        private SpectraRioBrokerClientArgumentsInfo _spectraRioBrokerClientArgumentsInfo;
+        private SpectraRioBrokerClientVerifyConfiguration _spectraRioBrokerClientVerifyConfiguration;
 
         private readonly IResource<ISpectraRioBrokerInterfaces> _resource;
 
@@ -50,20 +50,20 @@ namespace RalmeRen.Configuration.Tool.View
 
             // The model objects must be assigned before any text box is filled, because the
             // TextChanged handlers write straight back into them.
-            _SpectraRioBrokerClientConnectionInfo = spectraRioBrokerConfiguration.ConnectionInfo;
-            _SpectraRioBrokerClientArgumentsInfo = spectraRioBrokerConfiguration.ArgumentsInfo;
+            _spectraRioBrokerClientConnectionInfo = spectraRioBrokerConfiguration.ConnectionInfo;
+            _spectraRioBrokerClientArgumentsInfo = spectraRioBrokerConfiguration.ArgumentsInfo;
 
-            textBox_EndpointUrl.Text = _SpectraRioBrokerClientConnectionInfo.Endpoint;
-            textBox_Port.Text = _SpectraRioBrokerClientConnectionInfo.Port;
-            textBox_Username.Text = _SpectraRioBrokerClientConnectionInfo.Username;
-            textBox_Password.Text = _SpectraRioBrokerClientConnectionInfo.Password;
-            textBox_Proxy.Text = _SpectraRioBrokerClientConnectionInfo.Proxy;
+            textBox_EndpointUrl.Text = _spectraRioBrokerClientConnectionInfo.Endpoint;
+            textBox_Port.Text = _spectraRioBrokerClientConnectionInfo.Port;
+            textBox_Username.Text = _spectraRioBrokerClientConnectionInfo.Username;
+            textBox_Password.Text = _spectraRioBrokerClientConnectionInfo.Password;
+            textBox_Proxy.Text = _spectraRioBrokerClientConnectionInfo.Proxy;
 
-            textBox_BrokerName.Text = _SpectraRioBrokerClientArgumentsInfo.BrokerName;
-            textBox_SystemName.Text = _SpectraRioBrokerClientArgumentsInfo.SystemName;
+            textBox_BrokerName.Text = _spectraRioBrokerClientArgumentsInfo.BrokerName;
+            textBox_SystemName.Text = _spectraRioBrokerClientArgumentsInfo.SystemName;
             // NumericUpDown throws if the stored interval is outside its 5 to 300 range. A value
             // other than the designer default of 30 also fires ValueChanged.
-            numericUpDown_pollingInterval.Value = _SpectraRioBrokerClientArgumentsInfo.PollingInterval;
+            numericUpDown_pollingInterval.Value = _spectraRioBrokerClientArgumentsInfo.PollingInterval;
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace RalmeRen.Configuration.Tool.View
         {
             try
             {
-                var unused = new Uri(url, UriKind.Absolute);
+                new Uri(url, UriKind.Absolute);
             }
             catch (Exception exception)
             {
@@ -168,8 +168,8 @@ namespace RalmeRen.Configuration.Tool.View
             Invoke((Action)(() => UseWaitCursor = true));
             try
             {
-                _SpectraRioBrokerClientVerifyConfiguration = new SpectraRioBrokerClientVerifyConfiguration(_SpectraRioBrokerClientConnectionInfo);
-                _SpectraRioBrokerClientVerifyConfiguration.VerifyBrokerName(_SpectraRioBrokerClientArgumentsInfo);
+                _spectraRioBrokerClientVerifyConfiguration = new SpectraRioBrokerClientVerifyConfiguration(_spectraRioBrokerClientConnectionInfo);
+                _spectraRioBrokerClientVerifyConfiguration.VerifyBrokerName(_spectraRioBrokerClientArgumentsInfo);
                 ShowInfoDialog(Strings.VerifyingFinishedSuccessfully, Captions.InformationCaption);
                 // Set only after VerifyBrokerName returns and the dialog is closed, so any
                 // exception leaves it false.
@@ -178,7 +178,7 @@ namespace RalmeRen.Configuration.Tool.View
             catch (BrokerNotFoundException exception)
             {
                 Logger.Log.Error($"{exception}\n{exception.StackTrace}");
-                ShowErrorDialog("Broker " + _SpectraRioBrokerClientArgumentsInfo.BrokerName + " was not found. Please first create the Broker and try again.", Captions.ErrorCaption);
+                ShowErrorDialog("Broker " + _spectraRioBrokerClientArgumentsInfo.BrokerName + " was not found. Please first create the Broker and try again.", Captions.ErrorCaption);
             }
             catch (NodeIsNotAClusterMemeberException exception)
             {
@@ -213,9 +213,7 @@ namespace RalmeRen.Configuration.Tool.View
 
         private static void CreateExceptionDialog()
         {
-            var messageBoxText = ErrorStrings.ErrorConnectingToSpectraRioBrokerServer;
-            var caption = Captions.ErrorCaption;
-            ShowErrorDialog(messageBoxText, caption);
+            ShowErrorDialog(ErrorStrings.ErrorConnectingToSpectraRioBrokerServer, Captions.ErrorCaption);
         }
 
         private void Button_Save_Click(object sender, EventArgs e)
@@ -258,13 +256,13 @@ namespace RalmeRen.Configuration.Tool.View
 
         private void SaveWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            Logger.Log.Debug(string.Format(Strings.SavingConfiguration, _SpectraRioBrokerClientConnectionInfo, _SpectraRioBrokerClientArgumentsInfo));
+            Logger.Log.Debug(string.Format(Strings.SavingConfiguration, _spectraRioBrokerClientConnectionInfo, _spectraRioBrokerClientArgumentsInfo));
             Invoke((Action)(() => UseWaitCursor = true));
             try
             {
                 // Saves the model objects the TextChanged handlers have been editing, so the
                 // trimmed values are what gets stored.
-                _resource.SaveResource(new SpectraRioBrokerInterfaces(_SpectraRioBrokerClientConnectionInfo, _SpectraRioBrokerClientArgumentsInfo, null));
+                _resource.SaveResource(new SpectraRioBrokerInterfaces(_spectraRioBrokerClientConnectionInfo, _spectraRioBrokerClientArgumentsInfo, null));
             }
             finally
             {
@@ -286,9 +284,7 @@ namespace RalmeRen.Configuration.Tool.View
 
         private static void ShowMoreInfoMessageBox(string message)
         {
-            var messageBoxText = message;
-            var caption = Captions.MoreInformationCaption;
-            MessageBox.Show(messageBoxText, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, Captions.MoreInformationCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void Label_EndpointMoreInfo_Click(object sender, EventArgs e)
@@ -364,7 +360,7 @@ namespace RalmeRen.Configuration.Tool.View
 
             // The model takes the entry even when it is invalid. Only the error labels checked in
             // CanVerify keep such a value from being verified.
-            _SpectraRioBrokerClientConnectionInfo.Endpoint = textBox_EndpointUrl.Text = textBox.Text;
+            _spectraRioBrokerClientConnectionInfo.Endpoint = textBox_EndpointUrl.Text = textBox.Text;
             CanVerify();
         }
 
@@ -393,7 +389,7 @@ namespace RalmeRen.Configuration.Tool.View
                 }
             }
 
-            _SpectraRioBrokerClientConnectionInfo.Port = textBox_Port.Text = textBox.Text;
+            _spectraRioBrokerClientConnectionInfo.Port = textBox_Port.Text = textBox.Text;
             CanVerify();
         }
 
@@ -412,7 +408,7 @@ namespace RalmeRen.Configuration.Tool.View
                 label_MissingUsername.Visible = false;
             }
 
-            _SpectraRioBrokerClientConnectionInfo.Username = textBox_Username.Text = textBox.Text;
+            _spectraRioBrokerClientConnectionInfo.Username = textBox_Username.Text = textBox.Text;
             CanVerify();
         }
 
@@ -432,7 +428,7 @@ namespace RalmeRen.Configuration.Tool.View
                 label_MissingPassword.Visible = false;
             }
 
-            _SpectraRioBrokerClientConnectionInfo.Password = textBox.Text.Trim();
+            _spectraRioBrokerClientConnectionInfo.Password = textBox.Text.Trim();
             CanVerify();
         }
 
@@ -451,7 +447,7 @@ namespace RalmeRen.Configuration.Tool.View
                 label_MissingBrokerName.Visible = false;
             }
 
-            _SpectraRioBrokerClientArgumentsInfo.BrokerName = textBox_BrokerName.Text = textBox.Text;
+            _spectraRioBrokerClientArgumentsInfo.BrokerName = textBox_BrokerName.Text = textBox.Text;
             CanVerify();
         }
 
@@ -462,7 +458,7 @@ namespace RalmeRen.Configuration.Tool.View
             // An empty proxy is allowed. It clears any proxy error and is stored as empty text.
             if (IsStringMissing(textBox.Text))
             {
-                _SpectraRioBrokerClientConnectionInfo.Proxy = textBox_Proxy.Text = textBox.Text;
+                _spectraRioBrokerClientConnectionInfo.Proxy = textBox_Proxy.Text = textBox.Text;
                 label_InvalidProxy.Visible = false;
                 label_ProxyLearnMore.Visible = false;
                 CanVerify();
@@ -483,7 +479,7 @@ namespace RalmeRen.Configuration.Tool.View
                 label_ProxyLearnMore.Visible = false;
             }
 
-            _SpectraRioBrokerClientConnectionInfo.Proxy = textBox_Proxy.Text = textBox.Text;
+            _spectraRioBrokerClientConnectionInfo.Proxy = textBox_Proxy.Text = textBox.Text;
             CanVerify();
         }
 
@@ -502,17 +498,17 @@ namespace RalmeRen.Configuration.Tool.View
                 label_MissingSystemName.Visible = false;
             }
 
-            _SpectraRioBrokerClientArgumentsInfo.SystemName = textBox_SystemName.Text = textBox.Text;
+            _spectraRioBrokerClientArgumentsInfo.SystemName = textBox_SystemName.Text = textBox.Text;
             CanVerify();
         }
 
         private void NumericUpDown_pollingInterval_ValueChanged(object sender, EventArgs e)
         {
             var numericUpDownBox = sender as NumericUpDown;
-            _SpectraRioBrokerClientArgumentsInfo.PollingInterval = (int)numericUpDownBox.Value;
+            _spectraRioBrokerClientArgumentsInfo.PollingInterval = (int)numericUpDownBox.Value;
             // The cast drops any fraction. Writing back an equal value raises no further
             // ValueChanged.
-            numericUpDown_pollingInterval.Value = _SpectraRioBrokerClientArgumentsInfo.PollingInterval;
+            numericUpDown_pollingInterval.Value = _spectraRioBrokerClientArgumentsInfo.PollingInterval;
             CanVerify();
         }
     }
