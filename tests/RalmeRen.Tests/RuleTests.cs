@@ -28,6 +28,14 @@ namespace RalmeRen.Tests
     {
         private static readonly ILog Log = LogManager.GetLogger(typeof(RuleTests));
 
+        private static SpectraRioBrokerInterfaces BrokerInterfaces()
+        {
+            return new SpectraRioBrokerInterfaces(
+                new SpectraRioBrokerClientConnectionInfo("http://localhost", BrokerServer.Port, "", "archive", "secret"),
+                new SpectraRioBrokerClientArgumentsInfo("broker1", "tests", 1),
+                new SpectraRioBrokerClientBuilder("http://localhost", int.Parse(BrokerServer.Port)).Build());
+        }
+
         [Fact]
         public void ControlTokenSourcePausesAndResumesUntilACancelWhichIsFinal()
         {
@@ -126,10 +134,7 @@ namespace RalmeRen.Tests
         public void ExecuteLogsInAgainOnceAfterAnAuthenticationFailure()
         {
             new BrokerServer("broker1");
-            var interfaces = new SpectraRioBrokerInterfaces(
-                new SpectraRioBrokerClientConnectionInfo("http://localhost", BrokerServer.Port, "", "archive", "secret"),
-                new SpectraRioBrokerClientArgumentsInfo("broker1", "tests", 1),
-                new SpectraRioBrokerClientBuilder("http://localhost", int.Parse(BrokerServer.Port)).Build());
+            var interfaces = BrokerInterfaces();
             interfaces.Client.UpdateToken("never-issued");
 
             Assert.Equal("broker1", interfaces.Execute(() => interfaces.Client.GetBroker(new GetBrokerRequest("broker1"))).Name);
@@ -149,10 +154,7 @@ namespace RalmeRen.Tests
         {
             var server = new BrokerServer("broker1");
             server.PutObject("broker1", "obj-a", "whole");
-            var interfaces = new SpectraRioBrokerInterfaces(
-                new SpectraRioBrokerClientConnectionInfo("http://localhost", BrokerServer.Port, "", "archive", "secret"),
-                new SpectraRioBrokerClientArgumentsInfo("broker1", "tests", 1),
-                new SpectraRioBrokerClientBuilder("http://localhost", int.Parse(BrokerServer.Port)).Build());
+            var interfaces = BrokerInterfaces();
             var files = new[] { new PullFile("obj-a", Path.Combine(BrokerServer.Files, "a.mxf"), null) };
 
             var job = new SpectraRioBrokerReadJobStarter(Log).StartJob(interfaces, new PullAction<Unit>(null, "m", "n", "1", "pull-4", false, files), files);
